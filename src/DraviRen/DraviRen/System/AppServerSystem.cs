@@ -1,0 +1,50 @@
+using System;
+using System.Diagnostics;
+using Ninject;
+using ZalraVoAppServerDomain.Instractructure;
+using ZalraVoAppServerInfrastructure.Infrastructure;
+using ZalraVoAppWorker;
+
+namespace DraviRen.System 
+{
+    public class AppServerSystem : IDisposable
+    {
+        private AppServerActor _system;
+        private readonly StandardKernel _standardKernel;
+
+        public event Action<string> OnRawOutput;
+
+        public AppServerSystem() 
+        {
+            Trace.TraceInformation($"AppServerSystem.ctor");
+            _standardKernel = new StandardKernel(
+                new AppServerDomainIoCBindings(),
+                new AppServerInfrastructureIoCBindings(),
+                new WorkerIoCBindings("MASTER"));
+            _standardKernel.Bind<AppServerActor>().To(typeof(AppServerActor)).InSingletonScope();
+            Trace.TraceInformation($"AppServerSystem.ctor ended");
+        }
+
+        public void Start()
+        {
+            Trace.TraceInformation($"AppServerSystem.Start");
+            _system = _standardKernel.Get<AppServerActor>();
+            _system.Start();
+            _system.OnRawOutput += ForwardRawOutput;
+            Trace.TraceInformation($"AppServerSystem.Start ended");
+        }
+
+        public void Stop()
+        {
+            Trace.TraceInformation($"AppServerSystem.Stop");
+            _system.Stop();
+            _system.OnRawOutput -= ForwardRawOutput;
+            Trace.TraceInformation($"AppServerSystem.Stop ended");
+        }
+
+        private void ForwardRawOutput(string t) => OnRawOutput?.Invoke(t);
+
+        public void Dispose() => _standardKernel.Dispose();
+
+    }
+}

@@ -1,0 +1,7 @@
+namespace ZalraVoAppServerDomain
+{
+    public interface IAppServer
+    {
+        void Reload();
+    }
+}

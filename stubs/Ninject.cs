@@ -19,7 +19,7 @@ namespace Ninject
             }
         }
 
-        public Binding Bind<T>() => _bindings[typeof(T)] = new Binding().To(typeof(T));
+        public Binding Bind<T>() => _bindings[typeof(T)] = new Binding();
 
         public T Get<T>() => (T) _bindings[typeof(T)].Get(_bindings);
 

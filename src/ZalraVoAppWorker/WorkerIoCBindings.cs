@@ -13,7 +13,7 @@ namespace ZalraVoAppWorker
 
         public override void Load()
         {
-            Bind<Worker>().InSingletonScope().WithConstructorArgument("name", _name);
+            Bind<Worker>().To(typeof(Worker)).InSingletonScope().WithConstructorArgument("name", _name);
         }
     }
 }

@@ -1,7 +1,7 @@
 using System;
 using System.Diagnostics;
 using Ninject;
-using ZalraVoAppServerDomain.Instractructure;
+using ZalraVoAppServerDomain.Infrastructure;
 using ZalraVoAppServerInfrastructure.Infrastructure;
 using ZalraVoAppWorker;
 

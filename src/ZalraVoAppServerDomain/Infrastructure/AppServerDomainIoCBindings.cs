@@ -1,6 +1,6 @@
 using Ninject.Modules;
 
-namespace ZalraVoAppServerDomain.Instractructure
+namespace ZalraVoAppServerDomain.Infrastructure
 {
     public class AppServerDomainIoCBindings : NinjectModule
     {

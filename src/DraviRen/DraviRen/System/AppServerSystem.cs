@@ -9,7 +9,7 @@ namespace DraviRen.System
 {
     public class AppServerSystem : IDisposable
     {
-        private AppServerActor _system;
+        private AppServerActor _actor;
         private readonly StandardKernel _standardKernel;
 
         public event Action<string> OnRawOutput;
@@ -28,17 +28,17 @@ namespace DraviRen.System
         public void Start()
         {
             Trace.TraceInformation($"AppServerSystem.Start");
-            _system = _standardKernel.Get<AppServerActor>();
-            _system.Start();
-            _system.OnRawOutput += ForwardRawOutput;
+            _actor = _standardKernel.Get<AppServerActor>();
+            _actor.Start();
+            _actor.OnRawOutput += ForwardRawOutput;
             Trace.TraceInformation($"AppServerSystem.Start ended");
         }
 
         public void Stop()
         {
             Trace.TraceInformation($"AppServerSystem.Stop");
-            _system.Stop();
-            _system.OnRawOutput -= ForwardRawOutput;
+            _actor.Stop();
+            _actor.OnRawOutput -= ForwardRawOutput;
             Trace.TraceInformation($"AppServerSystem.Stop ended");
         }
 
